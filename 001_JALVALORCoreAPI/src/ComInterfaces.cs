@@ -229,4 +229,74 @@ namespace JALVALORCoreAPI
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Arr_Insert([In, MarshalAs(UnmanagedType.Interface)] IPXS_PDFVariant pItem, [In] uint nBefore = uint.MaxValue, [In] bool bClone = false);
   }
+
+  [ComImport, Guid("88FB80A5-CA3D-49A4-83A0-115E8B8FBD11"), TypeIdentifier]
+  public interface IPXC_AnnotData
+  {
+  }
+
+  [ComImport, Guid("42D67C96-CA7C-4830-AB1A-66FD0F3C98DD"), TypeIdentifier]
+  public interface IPXC_AnnotData_Markup : IPXC_AnnotData
+  {
+  }
+
+  [ComImport, Guid("A458A8A8-CE60-4195-948D-BE437DB75F44"), TypeIdentifier]
+  public interface IPXC_BackgroundParams
+  {
+  }
+
+  [ComImport, Guid("F5343D47-542E-4C91-92AA-631BC47396BB"), TypeIdentifier]
+  public interface IPXC_CharFormat
+  {
+  }
+
+  [ComImport, Guid("2FF4B0AE-6BF4-45A3-A14D-A4D227FFE809"), TypeIdentifier]
+  public interface IPXC_EmbeddedFileStream
+  {
+  }
+
+  [ComImport, Guid("792204A1-06F0-4D69-86EA-8EE348425826"), TypeIdentifier]
+  public interface IPXC_Font
+  {
+  }
+
+  [ComImport, Guid("52F220B2-545D-44C6-B336-F639EA42D6FF"), TypeIdentifier]
+  public interface IPXC_GetPageTextOptions
+  {
+  }
+
+  [ComImport, Guid("A0A79AD7-A3EE-45AF-B1B4-A62B8557BD29"), TypeIdentifier]
+  public interface IPXC_GoToETargetItem
+  {
+  }
+
+  [ComImport, Guid("5C16851C-2754-47CA-BBB0-5E706882FD92"), TypeIdentifier]
+  public interface IPXC_OCContext
+  {
+  }
+
+  [ComImport, Guid("B5E51B57-5BC8-48C0-8B40-DD7513E1CD13"), TypeIdentifier]
+  public interface IPXC_ParaFormat
+  {
+  }
+
+  [ComImport, Guid("90B736D8-076E-42E3-AF92-B33490FF03FC"), TypeIdentifier]
+  public interface IPXC_Rects
+  {
+  }
+
+  [ComImport, Guid("B36901C7-0E81-44B0-9203-998F44AC4FC5"), TypeIdentifier]
+  public interface IPXC_Shading
+  {
+  }
+
+  [ComImport, Guid("3F4ED328-3056-41C8-B8DD-F0171D246831"), TypeIdentifier]
+  public interface IPXC_UndoRedoData
+  {
+  }
+
+  [ComImport, Guid("A308230D-8645-4A8F-B25A-DC7C563F9B04"), TypeIdentifier]
+  public interface IPXC_WatermarkParams
+  {
+  }
 }

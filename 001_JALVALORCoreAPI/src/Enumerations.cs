@@ -78,4 +78,181 @@ namespace JALVALORCoreAPI
     /// </summary>
     _ABE_Last_ = 2,
   }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_Destination")]
+  public struct PXC_Destination
+  {
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 8), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_Matrix")]
+  public struct PXC_Matrix
+  {
+    public double a;
+    public double b;
+    public double c;
+    public double d;
+    public double e;
+    public double f;
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 8), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_Point")]
+  public struct PXC_Point
+  {
+    public double x;
+    public double y;
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 4), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_PointF")]
+  public struct PXC_PointF
+  {
+    public float x;
+    public float y;
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 8), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_Rect")]
+  public struct PXC_Rect
+  {
+    public double left;
+    public double bottom;
+    public double right;
+    public double top;
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 4), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_RectF")]
+  public struct PXC_RectF
+  {
+    public float left;
+    public float bottom;
+    public float right;
+    public float top;
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 8), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_Size")]
+  public struct PXC_Size
+  {
+    public double cx;
+    public double cy;
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_TextLineInfo")]
+  public struct PXC_TextLineInfo
+  {
+  }
+
+  [StructLayout(LayoutKind.Sequential, Pack = 4), TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.tagRECT")]
+  public struct tagRECT
+  {
+    public int left;
+    public int top;
+    public int right;
+    public int bottom;
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.ColorType")]
+  public enum ColorType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_AnnotBorderStyle")]
+  public enum PXC_AnnotBorderStyle
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_AnnotLineEndingStyle")]
+  public enum PXC_AnnotLineEndingStyle
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_BlendMode")]
+  public enum PXC_BlendMode
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_BookmarkStyle")]
+  public enum PXC_BookmarkStyle
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_BoxType")]
+  public enum PXC_BoxType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_CIType")]
+  public enum PXC_CIType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_ContentAccessMode")]
+  public enum PXC_ContentAccessMode
+  {
+    CAccessMode_Readonly = 0,
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_FillRule")]
+  public enum PXC_FillRule
+  {
+    FillRule_Winding = 0,
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_FormFieldType")]
+  public enum PXC_FormFieldType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_LineCap")]
+  public enum PXC_LineCap
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_LineJoin")]
+  public enum PXC_LineJoin
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_PermStatus")]
+  public enum PXC_PermStatus
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_RenderColor")]
+  public enum PXC_RenderColor
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_RenderingIntent")]
+  public enum PXC_RenderingIntent
+  {
+    RI_RelativeColorimetric = 0,
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_StdEncryptionMehtod")]
+  public enum PXC_StdEncryptionMehtod
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_StdPatternType")]
+  public enum PXC_StdPatternType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_TextRenderingMode")]
+  public enum PXC_TextRenderingMode
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_TextSmoothMode")]
+  public enum PXC_TextSmoothMode
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_TriggerType")]
+  public enum PXC_TriggerType
+  {
+  }
+
+  [TypeIdentifier("5521ef47-d777-4167-811a-04c668417782", "JALVALORCoreAPI.PXC_WidgetButtonTextPosition")]
+  public enum PXC_WidgetButtonTextPosition
+  {
+  }
 }

@@ -502,4 +502,39 @@ namespace JALVALORCoreAPI
     }
     #endregion
 
+    #region IAFS_File
+    [Guid("06EE57C2-9EBB-4DC3-BE8C-C490C9DE8989"), ComImport, TypeIdentifier]
+    public interface IAFS_File
+    {
+    }
+    #endregion
+
+    #region IAFS_Name
+    [Guid("AF5542FB-7052-475C-9372-FA19D6549E36"), ComImport, TypeIdentifier]
+    public interface IAFS_Name
+    {
+    }
+    #endregion
+
+    #region IFlag
+    [Guid("F9D12B06-3FCA-4F89-9D36-64B96947D7FE"), ComImport, TypeIdentifier]
+    public interface IFlag
+    {
+    }
+    #endregion
+
+    #region IProgressMon
+    [Guid("BB435A8A-E504-45F1-9F44-AB0CE4A8B78D"), ComImport, TypeIdentifier]
+    public interface IProgressMon
+    {
+    }
+    #endregion
+
+    #region IString
+    [Guid("7973CC2C-681A-4EEC-86EE-49720A12A32A"), ComImport, TypeIdentifier]
+    public interface IString
+    {
+    }
+    #endregion
+
 }
