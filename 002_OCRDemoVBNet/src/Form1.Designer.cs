@@ -21,7 +21,7 @@ namespace OCRDemoVBNet {
         private static bool CallbackFunc(int state, int level, ref int param) {
             string stepString = "Unknown status.";
             int stepnum = level % 4;
-            int pagenum = checked((int)System.Math.Round((double)(level - 1) / 4.0));
+            int pagenum = (level - 1) / 4;
             switch (state) {
                 case 1:
                     stepString = "Starting OCR...";
