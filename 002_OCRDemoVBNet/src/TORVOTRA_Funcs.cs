@@ -286,7 +286,7 @@ namespace OCRDemoVBNet
         ///<param name="Options">pointer to PXO Options, see PXO_OPTIONS structure</param>
         ///<param name="pagelist">Specifies the set of pages to process. You can then process those pages one at a time. Passing Nil (VB.Net) or null (VC++) results in all pages being processed.</param>
         [DllImport(DLLName)]
-        public static extern Int32 OCR_MakeSearchable(Int32 pdf, ref PXO_Options Options, IntPtr pagelist);
+        public static extern Int32 OCR_MakeSearchable(Int32 pdf, [In] ref PXO_Options Options, IntPtr pagelist);
 
         ///<summary>Register a function that should be called periodically for progress / page completion and / or abort functionality</summary>
         ///<param name="pdf">main OCR instance</param>

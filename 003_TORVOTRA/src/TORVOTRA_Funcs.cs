@@ -496,8 +496,40 @@ namespace TORVOTRA
         public static extern uint OCR_NumInputFields(IntPtr infields, out UInt32 NumFields);
 
         // Get input field by zero-based index in INPUTFIELDARRAY object
-        [DllImport(DLLName)]
-        public static extern int OCR_GetInputFieldByIndex(IntPtr infields, uint nIndex, out PXO_InputField InField);
+        [DllImport(DLLName, EntryPoint = "OCR_GetInputFieldByIndex")]
+        private static extern int OCR_GetInputFieldByIndexRaw(IntPtr infields, uint nIndex, IntPtr InField);
+
+        // Mono cannot bring a struct with BStr fields back from native code, so the field is read
+        // from the native memory here, and its BSTRs freed as the marshaller would free them.
+        public static int OCR_GetInputFieldByIndex(IntPtr infields, uint nIndex, out PXO_InputField InField)
+        {
+            Type t = typeof(PXO_InputField);
+            IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(t));
+            Func<string, IntPtr> at = name => p + (int)Marshal.OffsetOf(t, name);
+            Func<string, double> number = name => BitConverter.Int64BitsToDouble(Marshal.ReadInt64(at(name)));
+            Func<string, string> text = name =>
+            {
+                IntPtr b = Marshal.ReadIntPtr(at(name));
+                string s = b == IntPtr.Zero ? null : Marshal.PtrToStringBSTR(b);
+                if (b != IntPtr.Zero) Marshal.FreeBSTR(b);
+                return s;
+            };
+            InField = new PXO_InputField();
+            int ret = OCR_GetInputFieldByIndexRaw(infields, nIndex, p);
+            if (IS_DS_SUCCESSFUL(ret))
+            {
+                InField.left = number("left");
+                InField.bottom = number("bottom");
+                InField.right = number("right");
+                InField.top = number("top");
+                InField.nPage = (uint)Marshal.ReadInt32(at("nPage"));
+                InField.whitelist = text("whitelist");
+                InField.blacklist = text("blacklist");
+                InField.label = text("label");
+            }
+            Marshal.FreeHGlobal(p);
+            return ret;
+        }
 
         // delete previously allocated INPUTFIELDARRAY
         [DllImport(DLLName)]
@@ -536,11 +568,11 @@ namespace TORVOTRA
         // Perform OCR with settings Options.
         // Writes the output PDF file with a searchable mode.
         [DllImport(DLLName)]
-        public static extern int OCR_MakeSearchable(IntPtr pdf, ref PXO_Options Options, IntPtr pagelist);
+        public static extern int OCR_MakeSearchable(IntPtr pdf, [In] ref PXO_Options Options, IntPtr pagelist);
         
         // Perform OCR with extended settings
         [DllImport(DLLName)]
-        public static extern int OCR_MakeSearchableEx(IntPtr pdf, ref PXO_OptionsEx Options, IntPtr pagelist);
+        public static extern int OCR_MakeSearchableEx(IntPtr pdf, [In] ref PXO_OptionsEx Options, IntPtr pagelist);
                                                                                         
         // Perform OCR on portion of source rasterized pages.
         // If PAGELIST object is provided than OCR is executed on this pages only.
@@ -548,18 +580,18 @@ namespace TORVOTRA
         // Recognized text may array of null-terminated strings, separated by delim.
         // If delim is NULL, source strings just concatenated.
         [DllImport(DLLName)] 
-        public static extern int OCR_GetText(IntPtr pdf, ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string bstrTextOut, IntPtr pagelist, [MarshalAs(UnmanagedType.LPWStr)] string delim);
+        public static extern int OCR_GetText(IntPtr pdf, [In] ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string bstrTextOut, IntPtr pagelist, [MarshalAs(UnmanagedType.LPWStr)] string delim);
 
         // Perform OCR on one field.
         // Rectangle positions described in PDF format Units (Points).
         [DllImport(DLLName)]
-        public static extern int OCR_GetField(IntPtr pdf, ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string TextOut, PXO_InputField InField, uint Flags);
+        public static extern int OCR_GetField(IntPtr pdf, [In] ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string TextOut, PXO_InputField InField, uint Flags);
         
         // Perform OCR on arount of fields.
         // Results of OCR loading splitted by delim string.
         // If delim is null, all results will be joined result text one-by-one, without any delimiters
         [DllImport(DLLName)]
-        public static extern int OCR_GetFields(IntPtr pdf, ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string TextOut, IntPtr infields, [MarshalAs(UnmanagedType.LPWStr)] string delim, uint Flags);
+        public static extern int OCR_GetFields(IntPtr pdf, [In] ref PXO_Options Options, [Out, MarshalAs(UnmanagedType.BStr)] out string TextOut, IntPtr infields, [MarshalAs(UnmanagedType.LPWStr)] string delim, uint Flags);
         
         // Set customer's callback function to track OCR state
         [DllImport(DLLName)]
@@ -579,7 +611,7 @@ namespace TORVOTRA
         public static extern int OCRp_Page(
             IntPtr pdf,                 // Document presented as APIDocument object
             UInt32 npage,               // Zero-based page index of PDF document. 
-            ref PXO_Options Options,    // OCR options
+            [In] ref PXO_Options Options,    // OCR options
             out IntPtr PageResults,     // Result of OCR on page.
                                         // Root OCR object, OCR_Page.
                                         // Destroy by OCRp_FreePage function.
@@ -591,7 +623,7 @@ namespace TORVOTRA
         public static extern int OCRp_Field(
             IntPtr pdf,                         // Document presented as APIDocument object
             PXO_InputField InField,             // Input field
-            ref PXO_Options Options,            // OCR options
+            [In] ref PXO_Options Options,            // OCR options
             out IntPtr PageResults,             // Recognized symbols, an OCR_Page pointer.
                                                 // Destroy by OCRp_FreePage function.
             out OCR_RasterPageSettings RasterSettings);  // Page rendering settings
