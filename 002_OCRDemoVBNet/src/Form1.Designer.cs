@@ -49,6 +49,7 @@ namespace OCRDemoVBNet {
             stepString = stepString + ": page " + pagenum.ToString();
             textStatusBox.Text = stepString;
             textStatusBox.Update();
+            System.Windows.Forms.Application.DoEvents();
             return bContinue;
         }
         private void Form1_Load(object sender, System.EventArgs e) {
