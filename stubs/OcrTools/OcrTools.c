@@ -462,7 +462,8 @@ EXPORT int OCR_SaveW(OCRH pdf, const gunichar2 *fName) {
     if (!in->result) return OCR_ERR_INVARG;
     char *name = filename(fName);
     gsize n;
-    gboolean ok = g_file_set_contents(name, g_bytes_get_data(in->result, &n), g_bytes_get_size(in->result), NULL);
+    const char *data = g_bytes_get_data(in->result, &n);
+    gboolean ok = g_file_set_contents(name, data, n, NULL);
     g_free(name);
     return ok ? OCR_OK : OCR_ERR_INVARG;
 }
