@@ -285,6 +285,8 @@ namespace OCRDemoVBNet
         ///<summary>Detects and recognizes the text from the image.</summary>
         ///<param name="Options">pointer to PXO Options, see PXO_OPTIONS structure</param>
         ///<param name="pagelist">Specifies the set of pages to process. You can then process those pages one at a time. Passing Nil (VB.Net) or null (VC++) results in all pages being processed.</param>
+        // Options go [In]: the library only reads them, and Mono cannot copy a struct with BStr
+        // fields back.
         [DllImport(DLLName)]
         public static extern Int32 OCR_MakeSearchable(Int32 pdf, [In] ref PXO_Options Options, IntPtr pagelist);
 

@@ -567,6 +567,8 @@ namespace TORVOTRA
 
         // Perform OCR with settings Options.
         // Writes the output PDF file with a searchable mode.
+        // Options go [In] here and below: the library only reads them, and Mono cannot copy a
+        // struct with BStr fields back.
         [DllImport(DLLName)]
         public static extern int OCR_MakeSearchable(IntPtr pdf, [In] ref PXO_Options Options, IntPtr pagelist);
         
