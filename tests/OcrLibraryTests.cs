@@ -187,6 +187,10 @@ public class OcrLibraryTests : IDisposable
         Assert.DoesNotContain("<page>", text);
         Assert.True(text.IndexOf("lazy dog") < text.IndexOf("liquor jugs"), text);
 
+        options.ImageFlags |= (uint)Ocr.OCR_ImageProcessingFlags.OCR_Text_PlaceByLines;
+        Assert.Equal(Ocr.OCR_OK, Ocr.OCR_GetText(pdf, ref options, out text, Pages(1), null));
+        Assert.Equal("Second Page\nPack my box with five dozen liquor jugs.\nEvery word on this page was printed as an image.\nPage two of two.\n", text);
+
         Assert.Equal(Ocr.OCR_ERR_WRONGPAGENUMBER, Ocr.OCR_GetText(pdf, ref options, out text, Pages(2), null));
         Ocr.PXO_Options german = options;
         german.lang = Ocr.PXO_Language.PXO_German;
@@ -222,6 +226,36 @@ public class OcrLibraryTests : IDisposable
         Ocr.PXO_InputField blank = new Ocr.PXO_InputField { left = 72, bottom = 72, right = 300, top = 144 };
         Assert.Equal(Ocr.OCR_WRN_NORESULTS, Ocr.OCR_GetField(pdf, ref options, out text, blank, 0));
         Assert.Equal("", text.Trim());
+    }
+
+    [Fact]
+    public void TheImageFlagsFilterAndTurnThePage()
+    {
+        string text;
+        options.ImageFlags |= (uint)(Ocr.OCR_ImageProcessingFlags.OCR_Image_EdgeRefine | Ocr.OCR_ImageProcessingFlags.OCR_Image_GaussianBlur);
+        Assert.Equal(Ocr.OCR_OK, Ocr.OCR_GetField(pdf, ref options, out text, Title, 0));
+        Assert.Equal("Searchable PDF Sample", text.Trim());
+
+        string data = Path.GetDirectoryName(Repo.TempPath("eng.dat")) + "/";
+        File.Copy(Repo.DataPath + "eng.dat", data + "eng.dat");
+        options.DataPath = data;
+        options.ImageFlags = (uint)(Ocr.OCR_ImageProcessingFlags.OCR_Image_FastAutorotate | Ocr.OCR_ImageProcessingFlags.OCR_Image_SuppressOutput);
+        Assert.Equal(Ocr.OCR_WRN_NOTROTATED, Ocr.OCR_GetField(pdf, ref options, out text, Title, 0));
+        Assert.Equal("Searchable PDF Sample", text.Trim());
+        Directory.Delete(data, true);
+    }
+
+    [Fact]
+    public void AutorotateTurnsATurnedPageUpright()
+    {
+        string text;
+        Assert.Equal(Ocr.OCR_OK, Ocr.OCR_LoadW(pdf, Path.Combine(Repo.Root, "tests", "turned_page.pdf")));
+        options.RegionMode = Ocr.OCR_RegionMode.OCR_SingleColumn;
+        Assert.True(Ocr.IS_DS_SUCCESSFUL(Ocr.OCR_GetText(pdf, ref options, out text, IntPtr.Zero, null)));
+        Assert.DoesNotContain("liquor jugs", text);
+        options.ImageFlags |= (uint)Ocr.OCR_ImageProcessingFlags.OCR_Image_Autorotate;
+        Assert.Equal(Ocr.OCR_OK, Ocr.OCR_GetText(pdf, ref options, out text, IntPtr.Zero, null));
+        Assert.Contains("liquor jugs", text);
     }
 
     [Fact]
