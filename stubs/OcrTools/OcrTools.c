@@ -144,6 +144,9 @@ static void remove_dir(const char *dir) {
     g_rmdir(dir);
 }
 
+/* The data folder's file for a tesseract language code. */
+static char *data_file(const job_t *j, const char *code) { return g_strconcat(j->datapath, code, ".dat", NULL); }
+
 /* Tesseract reads <code>.traineddata from one folder: a new folder gets links named so to the
  * data folder's <code>.dat files, osd among them where it is there. */
 static TessBaseAPI *tess_open(job_t *j, const char *langs) {
@@ -151,7 +154,7 @@ static TessBaseAPI *tess_open(job_t *j, const char *langs) {
     if (!g_mkdtemp(j->dir)) return NULL;
     char *all = g_strconcat(langs, "+osd", NULL), **v = g_strsplit(all, "+", -1);
     for (char **c = v; *c; c++) {
-        char *src = g_strconcat(j->datapath, *c, ".dat", NULL), *abs = g_canonicalize_filename(src, NULL);
+        char *src = data_file(j, *c), *abs = g_canonicalize_filename(src, NULL);
         char *dst = g_strdup_printf("%s/%s.traineddata", j->dir, *c);
         if (symlink(abs, dst)) {}
         g_free(src), g_free(abs), g_free(dst);
@@ -181,7 +184,7 @@ static void char_lists(job_t *j, const char *whitelist, const char *blacklist) {
 /* ---- a job: the instance, the options and a tesseract for them */
 
 static int add_lang(job_t *j, const char *code) {
-    char *f = g_strconcat(j->datapath, code, ".dat", NULL);
+    char *f = data_file(j, code);
     gboolean there = *code && g_file_test(f, G_FILE_TEST_IS_REGULAR);
     g_free(f);
     if (!there) return OCR_ERR_INVARG;
@@ -240,7 +243,7 @@ static int step(job_t *j, int state, int level) {
 
 /* Ends the callbacks, then the job: a break skips the finish, and no text at all is a warning. */
 static int job_finish(job_t *j, int rc, gboolean got_text) {
-    if (rc != OCR_ERR_USER_BREAK && j->in) step(j, CLB_FINISH, j->level);
+    if (rc != OCR_ERR_USER_BREAK) step(j, CLB_FINISH, j->level);
     job_end(j);
     return !FAILED(rc) && !got_text ? OCR_WRN_NORESULTS : rc;
 }
@@ -302,7 +305,7 @@ static void replace(PIX **pix, PIX *by) {
  * turns made, or -1 where the detection could not run. */
 static int turn(job_t *j, PIX **pix) {
     job_t osd = *j;
-    char *f = g_strconcat(j->datapath, "osd.dat", NULL);
+    char *f = data_file(j, "osd");
     TessBaseAPI *api = g_file_test(f, G_FILE_TEST_IS_REGULAR) ? tess_open(&osd, "osd") : NULL;
     int deg = 0, q = -1;
     float conf, script_conf;
