@@ -248,19 +248,20 @@ static int job_finish(job_t *j, int rc, gboolean got_text) {
     return !FAILED(rc) && !got_text ? OCR_WRN_NORESULTS : rc;
 }
 
-/* The pages to work on: every page for no list, else the list's, each in the document. */
+/* The pages to work on: every page for no list, else the list's, each in the document; on a
+ * failure there is no array to free. */
 static int pages_of(job_t *j, const void *pagelist, GArray **pages) {
     int n = poppler_document_get_n_pages(j->in->doc);
+    const pagelist_t *pl = known(pagelist, K_PAGELIST);
+    if (pagelist && !pl) return OCR_ERR_POINTER;
     *pages = g_array_new(FALSE, FALSE, sizeof(guint32));
     if (!pagelist) {
         for (guint32 p = 0; p < (guint32)n; p++) g_array_append_val(*pages, p);
         return OCR_OK;
     }
-    const pagelist_t *pl = known(pagelist, K_PAGELIST);
-    if (!pl) return OCR_ERR_POINTER;
     for (guint i = 0; i < pl->pages->len; i++) {
         guint32 p = g_array_index(pl->pages, guint32, i);
-        if (p >= (guint32)n) return OCR_ERR_WRONGPAGENUMBER;
+        if (p >= (guint32)n) return g_array_free(*pages, TRUE), *pages = NULL, OCR_ERR_WRONGPAGENUMBER;
         g_array_append_val(*pages, p);
     }
     return OCR_OK;
@@ -478,10 +479,7 @@ static int make_searchable(job_t *j, int rc, const void *pagelist) {
     GArray *pages = NULL;
     gboolean got = FALSE;
     if (!FAILED(rc)) rc = pages_of(j, pagelist, &pages);
-    if (FAILED(rc)) {
-        if (pages) g_array_free(pages, TRUE);
-        return job_end(j), rc;
-    }
+    if (FAILED(rc)) return job_end(j), rc;
     if (j->in->result) g_bytes_unref(j->in->result), j->in->result = NULL;
     char *base = g_build_filename(j->dir, "searchable", NULL), *out = g_strconcat(base, ".pdf", NULL);
     TessResultRenderer *renderer = TessPDFRendererCreate(base, j->dir, FALSE);
@@ -530,10 +528,7 @@ EXPORT int OCR_GetText(OCRH pdf, PXO_Options *Options, BSTR *bstrTextOut, void *
     int rc = job_options(&j, pdf, Options);
     if (!FAILED(rc) && !bstrTextOut) rc = OCR_ERR_POINTER;
     if (!FAILED(rc)) rc = pages_of(&j, pagelist, &pages);
-    if (FAILED(rc)) {
-        if (pages) g_array_free(pages, TRUE);
-        return job_end(&j), rc;
-    }
+    if (FAILED(rc)) return job_end(&j), rc;
     GString *text = g_string_new(NULL);
     char *d = utf8(delim);
     if (!step(&j, CLB_START, 0)) rc = OCR_ERR_USER_BREAK;
