@@ -114,6 +114,7 @@ namespace OCRDemoVBNet {
             pxoret = TORVOTRA_Funcs.OCR_Init(ref hDocument, OCR_DeveloperLicenseKey, OCR_DeveloperLicenseCode);
             if (TORVOTRA_Funcs.IS_DS_FAILED(pxoret)) {
                 System.Windows.Forms.MessageBox.Show("OCR Initialization failure.");
+                return;
             }
             bContinue = true;
             btStart.Enabled = false;
@@ -121,6 +122,8 @@ namespace OCRDemoVBNet {
             pxoret = TORVOTRA_Funcs.OCR_LoadW(hDocument, m_SourceFilename);
             if (TORVOTRA_Funcs.IS_DS_FAILED(pxoret)) {
                 System.Windows.Forms.MessageBox.Show("Error loading file: \r" + m_SourceFilename, "OCR Library Error");
+                TORVOTRA_Funcs.OCR_Delete(hDocument);
+                TORVOTRA_Funcs.OCR_Finalize();
                 bContinue = false;
                 btStart.Enabled = true;
                 return;
@@ -138,6 +141,8 @@ namespace OCRDemoVBNet {
             pxoret = TORVOTRA_Funcs.OCR_MakeSearchable(hDocument, ref pxoOptions, LPVOID);
             if (TORVOTRA_Funcs.IS_DS_FAILED(pxoret)) {
                 System.Windows.Forms.MessageBox.Show("Error running searchable.\rError code: " + pxoret.ToString("X"));
+                TORVOTRA_Funcs.OCR_Delete(hDocument);
+                TORVOTRA_Funcs.OCR_Finalize();
                 bContinue = false;
                 btStart.Enabled = true;
                 return;
@@ -146,6 +151,8 @@ namespace OCRDemoVBNet {
             pxoret = TORVOTRA_Funcs.OCR_SaveW(hDocument, m_DestFilename);
             if (TORVOTRA_Funcs.IS_DS_FAILED(pxoret)) {
                 System.Windows.Forms.MessageBox.Show("Error saving output PDF file.\rError code: " + pxoret.ToString("X"));
+                TORVOTRA_Funcs.OCR_Delete(hDocument);
+                TORVOTRA_Funcs.OCR_Finalize();
                 bContinue = false;
                 btStart.Enabled = true;
                 return;
