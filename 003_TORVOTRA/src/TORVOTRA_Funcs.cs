@@ -408,7 +408,7 @@ namespace TORVOTRA
         };
 
         // Current OCR symbol
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Unicode)]
         public struct OCR_SymbolBox
         {
             /// <summary>

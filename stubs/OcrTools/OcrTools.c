@@ -65,7 +65,7 @@ typedef struct { double left, bottom, right, top; uint32_t nPage; BSTR whitelist
 typedef struct { int32_t left, top, right, bottom; } RECT;
 typedef struct { int32_t X1, X2, Y1, Y2, Height; } OCR_Baseline;
 typedef struct { int32_t imgDPI; double scalefactor, pdfwidth, pdfheight; int32_t imgwidth, imgheight; uint32_t flags; } OCR_RasterPageSettings;
-typedef struct { RECT rcBound; OCR_Baseline LineBaseline; RECT rcLineBound; char wcSymbol[2]; double nConfidence;
+typedef struct { RECT rcBound; OCR_Baseline LineBaseline; RECT rcLineBound; gunichar2 wcSymbol[2]; double nConfidence;
                  int32_t isbold, isitalic, isunderlined, isserif, ismonospace, issmallcaps; int16_t pointsize, fontid; } OCR_SymbolBox;
 #pragma pack(pop)
 
@@ -813,7 +813,10 @@ static page_t *page_results(job_t *j, gboolean *got) {
         TessPageIteratorBaseline(pi, RIL_TEXTLINE, &x1, &y1, &x2, &y2);
         b.LineBaseline = (OCR_Baseline){x1, x2, y1, y2, b.rcLineBound.bottom - b.rcLineBound.top};
         char *sym = TessResultIteratorGetUTF8Text(it, RIL_SYMBOL);
-        if (sym && strlen(sym) <= sizeof b.wcSymbol) memcpy(b.wcSymbol, sym, strlen(sym));
+        glong units = 0;
+        gunichar2 *wide = sym ? g_utf8_to_utf16(sym, -1, NULL, &units, NULL) : NULL;
+        if (wide && units <= 2) memcpy(b.wcSymbol, wide, units * sizeof *wide);
+        g_free(wide);
         TessDeleteText(sym);
         b.nConfidence = TessResultIteratorConfidence(it, RIL_SYMBOL);
         if (TessResultIteratorWordFontAttributes(it, &bold, &italic, &underlined, &mono, &serif, &smallcaps, &size, &font)) {
