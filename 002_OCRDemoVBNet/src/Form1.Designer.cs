@@ -23,10 +23,10 @@ namespace OCRDemoVBNet {
             int stepnum = level % 4;
             int pagenum = (level - 1) / 4;
             switch (state) {
-                case 1:
+                case (int)TORVOTRA_Funcs.PXO_CallbackStage.PXOClb_Start:
                     stepString = "Starting OCR...";
                     break;
-                case 2:
+                case (int)TORVOTRA_Funcs.PXO_CallbackStage.PXOClb_Processing:
                     switch (stepnum) {
                         case 1:
                             stepString = "Rasterizing";
@@ -42,7 +42,7 @@ namespace OCRDemoVBNet {
                             break;
                     }
                     break;
-                case 3:
+                case (int)TORVOTRA_Funcs.PXO_CallbackStage.PXOClb_Finish:
                     stepString = "Finished.";
                     break;
             }
@@ -132,7 +132,7 @@ namespace OCRDemoVBNet {
             pxoOptions.blacklist = "";
             pxoOptions.whitelist = "";
             pxoOptions.raster_dpi = m_DPI;
-            pxoOptions.ImageFlags = 17;
+            pxoOptions.ImageFlags = (int)TORVOTRA_Funcs.OCR_ImageProcessingFlags.OCR_Image_FastAutorotate;
             pxoOptions.DataPath = m_Datapath;
             pxoOptions.lang = m_Language;
             pxoOptions.RegionMode = TORVOTRA_Funcs.OCR_RegionMode.OCR_Auto;
