@@ -55,7 +55,7 @@ namespace OCRDemoVBNet {
         private void Form1_Load(object sender, System.EventArgs e) {
             lbLanguages.Items.AddRange(TORVOTRA_Funcs.OCR_LangFullArrayW);
             lbLanguages.SelectedIndex = (int)m_Language;
-            cbDPI.SelectedIndex = checked((int)System.Math.Round(m_DPI / 100.0 - 1.0));
+            cbDPI.SelectedIndex = m_DPI / 100 - 1;
             tbDataPath.Text = m_Datapath;
             tbSourcePath.Text = m_SourceFilename;
             tbDestinationPath.Text = m_DestFilename;
@@ -137,8 +137,7 @@ namespace OCRDemoVBNet {
             pxoOptions.lang = m_Language;
             pxoOptions.RegionMode = TORVOTRA_Funcs.OCR_RegionMode.OCR_Auto;
             pxoOptions.reserved = 0;
-            System.IntPtr LPVOID = System.IntPtr.Zero;
-            pxoret = TORVOTRA_Funcs.OCR_MakeSearchable(hDocument, ref pxoOptions, LPVOID);
+            pxoret = TORVOTRA_Funcs.OCR_MakeSearchable(hDocument, ref pxoOptions, System.IntPtr.Zero);
             if (TORVOTRA_Funcs.IS_DS_FAILED(pxoret)) {
                 System.Windows.Forms.MessageBox.Show("Error running searchable.\rError code: " + pxoret.ToString("X"));
                 TORVOTRA_Funcs.OCR_Delete(hDocument);
@@ -167,7 +166,7 @@ namespace OCRDemoVBNet {
             return;
         }
         private void cbDPI_SelectedIndexChanged(object sender, System.EventArgs e) {
-            m_DPI = checked((1 + cbDPI.SelectedIndex) * 100);
+            m_DPI = (1 + cbDPI.SelectedIndex) * 100;
         }
         #region "Compiler Auto-Generated Code"
         //Form overrides dispose to clean up the component list.
