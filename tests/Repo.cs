@@ -8,7 +8,7 @@ using System.IO;
 static class Repo
 {
     public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
-    public static readonly string SampleFiles = Path.Combine(Root, "002_OCRDemoVBNet", "SampleFiles");
+    public static readonly string SampleFiles = Path.Combine(Root, "OCRDemoVBNet", "SampleFiles");
     public static readonly string Sample = Path.Combine(SampleFiles, "sample_pages.pdf");
     public static readonly string DataPath = Path.Combine(SampleFiles, "ocrdats") + "/";
 

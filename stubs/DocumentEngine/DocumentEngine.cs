@@ -1,4 +1,4 @@
-// A plain stand-in of the native document engine that 001_JALVALORCoreAPI's interop declarations
+// A plain stand-in of the native document engine that JALVALORCoreAPI's interop declarations
 // are served by; that engine is not on these machines and is not rebuilt. It is compiled together
 // with 001's src files, and does only what 001's example calls: an instance, a new document, empty
 // pages, a content creator that draws rectangles and lines of text, the content placed on a page,

@@ -12,9 +12,9 @@ namespace TORVOTRAExample
     {
         public static int Main(string[] args)
         {
-            string source = args.Length > 0 ? args[0] : "002_OCRDemoVBNet/SampleFiles/sample_pages.pdf";
+            string source = args.Length > 0 ? args[0] : "OCRDemoVBNet/SampleFiles/sample_pages.pdf";
             string destination = args.Length > 1 ? args[1] : "searchable.pdf";
-            string dataPath = args.Length > 2 ? args[2] : "002_OCRDemoVBNet/SampleFiles/ocrdats/";
+            string dataPath = args.Length > 2 ? args[2] : "OCRDemoVBNet/SampleFiles/ocrdats/";
 
             IntPtr pdf;
             if (!Succeeded("OCR_Init", TORVOTRA_Funcs.OCR_Init(out pdf, "", "")))
